@@ -771,9 +771,7 @@ public class Masters_TA_UI_Master_ShiftModify : Base.BasePage, System.Web.Sessio
         myString = myString + "<script language='javascript'>";
         myString = myString + "ShowMinimumWorked();";
         myString = myString + "</script>";
-        // This reuses the "SetAlertMessages" key from Page_Load. With RegisterStartupScript, only
-        // the first script under a key is emitted on a request.
-        Page.RegisterStartupScript("SetAlertMessages", myString);
+        Page.RegisterStartupScript("ShowMinimumWorked", myString);
     }
     private int FindTotalBreakTime()
     {
