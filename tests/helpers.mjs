@@ -73,9 +73,19 @@ export async function openShift(page, shiftId) {
     await page.goto(site + '/src/TA_UI_Master_ShiftModify.aspx?SID=' + shiftId);
 }
 
-// Runs the action and waits for the page that it posts back to have loaded.
-export async function postBack(page, action) {
-    await Promise.all([page.waitForEvent('load'), action()]);
+// Runs the action and waits until that many pages have come (the page it posts back, then those of
+// a confirm round trip) and the last has loaded.
+export async function postBack(page, action, pages = 1) {
+    let count = 0;
+    const arrived = new Promise(resolve => page.on('framenavigated', function onNavigated(frame) {
+        if (frame === page.mainFrame() && ++count === pages) {
+            page.off('framenavigated', onNavigated);
+            resolve();
+        }
+    }));
+    await action();
+    await arrived;
+    await page.waitForLoadState('load');
 }
 
 // Posts the form to the Save handler without the client check, as an older page would.
