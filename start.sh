@@ -3,6 +3,7 @@
 source "$(dirname "$0")/scripts/common.sh"
 install_packages
 trap stop_services EXIT
+trap "exit 0" INT TERM
 start_database
 sql -f "$ROOT/db/sample.sql"
 start_site
