@@ -1134,7 +1134,7 @@ public class Masters_TA_UI_Master_ShiftModify : Base.BasePage, System.Web.Sessio
 
                 if (strshiftIn.Substring(6) == "PM" && strShiftout.Substring(6) == "AM")
                 {
-                    if (strbrkIn1.Substring(6) == "AM" && strbrkOut1.Substring(7) == "AM"
+                    if (strbrkIn1.Substring(6) == "AM" && strbrkOut1.Substring(6) == "AM"
                         && strbrkIn2.Substring(6) == "AM" && strbrkOut2.Substring(6) == "AM"
                         && strbrkIn3.Substring(6) == "AM" && strbrkOut3.Substring(6) == "AM")
                     {

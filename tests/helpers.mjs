@@ -73,6 +73,13 @@ export async function openShift(page, shiftId) {
     await page.goto(site + '/src/TA_UI_Master_ShiftModify.aspx?SID=' + shiftId);
 }
 
+// Types the values into the fields with those ids.
+export async function fill(page, fields) {
+    for (const [id, value] of Object.entries(fields)) {
+        await page.fill('#' + id, value);
+    }
+}
+
 // Runs the action and waits until that many pages have come (the page it posts back, then those of
 // a confirm round trip) and the last has loaded.
 export async function postBack(page, action, pages = 1) {

@@ -2,7 +2,7 @@
 import { test, before, after } from 'node:test';
 import assert from 'node:assert/strict';
 import {
-    startBrowser, stopBrowser, signIn, openShift, addCompany, addShift, shiftRow, grant, postBack, postSave, db, site,
+    startBrowser, stopBrowser, signIn, openShift, addCompany, addShift, shiftRow, grant, fill, postBack, postSave, db, site,
 } from './helpers.mjs';
 
 const details = site + '/src/TA_UI_Master_ShiftDetails.aspx';
@@ -13,12 +13,6 @@ before(async () => {
     await grant(2);
 });
 after(stopBrowser);
-
-async function fill(page, fields) {
-    for (const [id, value] of Object.entries(fields)) {
-        await page.fill('#' + id, value);
-    }
-}
 
 // Save as the user does: the client check, the confirmation, the postback, then the "saved"
 // alert and the move to the shift list.
@@ -80,6 +74,11 @@ test('the server checks of a fixed shift each alert and save nothing', async () 
         [{ txt_BreakStratTime1: '', txt_BreakEndTime1: '' }, 'Give a break time from the first half end time'],
         [{ txt_FirstHalfEndTime: '01:30 PM', txt_SecondHalfStartTime: '01:30 PM', txt_BreakStratTime1: '07:00 PM',
             txt_BreakEndTime1: '08:00 PM' }, 'Break timings should be within the shift timings'],
+        [{ txt_ShiftInTime: '10:00 PM', txt_ShiftOuttime: '06:00 AM', txt_FirstHalfStartTime: '10:00 PM',
+            txt_FirstHalfEndTime: '02:00 AM', txt_SecondHalfStartTime: '02:30 AM', txt_SecondHalfEndTime: '06:00 AM',
+            txt_BreakStratTime1: '02:00 AM', txt_BreakEndTime1: '02:30 AM', txt_BreakStartTime2: '01:00 AM',
+            txt_BreakEndTime2: '01:15 AM', txt_BreakStartTime3: '04:00 AM', txt_BreakEndTime3: '04:15 AM' },
+        'Break start time 2 should be greater than break end time 1'],
         [{ txt_ShiftName: 'Taken' }, 'Shift name already exists'],
         [{ txtShiftShortName: 'TKN' }, 'Shift short name already exists'],
     ];

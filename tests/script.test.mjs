@@ -2,7 +2,7 @@
 // check on Save.
 import { test, before, after } from 'node:test';
 import assert from 'node:assert/strict';
-import { startBrowser, stopBrowser, signIn, openShift, addCompany, addShift, shiftRow, grant, postSave } from './helpers.mjs';
+import { startBrowser, stopBrowser, signIn, openShift, addCompany, addShift, shiftRow, grant, fill, postSave } from './helpers.mjs';
 
 let company;
 before(async () => {
@@ -11,12 +11,6 @@ before(async () => {
     company = await addCompany();
 });
 after(stopBrowser);
-
-async function fill(page, fields) {
-    for (const [id, value] of Object.entries(fields)) {
-        await page.fill('#' + id, value);
-    }
-}
 
 test('Calculate Hours fills the total less the breaks and the half hours, overnight too', async () => {
     const page = await signIn();
