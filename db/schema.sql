@@ -1,5 +1,6 @@
 -- The tables of the shift master pages. Loading this file drops and makes them anew.
 -- Times are kept as the text the page sends ("09:00 AM"); durations as "HH:mm" text.
+SET client_min_messages = warning;
 DROP TABLE IF EXISTS EmployeeShift, Shift, EmployeeCategory, Company, UserGroupRights, LicensedPage CASCADE;
 
 CREATE TABLE Company (
