@@ -24,6 +24,11 @@ public partial class Masters_ShiftPatternServer : Base.BasePage
     {
         DataSet ds_Pattern = new DataSet();
         ds_Pattern = (DataSet)Session["ds_Pattern"];
+        // With no pattern in the session (expired, or not stored yet) there is nothing to update.
+        if (ds_Pattern == null)
+        {
+            return;
+        }
         // Column names are built from the number, e.g. ddlno 3 gives "Day3_Shift"; a number with
         // no matching column makes the row assignment throw.
         string Day_Shift = "Day" + ddlno + "_Shift";

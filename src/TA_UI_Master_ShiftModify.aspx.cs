@@ -1155,13 +1155,17 @@ public class Masters_TA_UI_Master_ShiftModify : Base.BasePage, System.Web.Sessio
                         // End 30 Jan 2008 WITHOUT PM 
 
                     }
-                    else if (strbrkIn1.Substring(6) == "PM" && strbrkOut1.Substring(7) == "AM"
+                    else if (strbrkIn1.Substring(6) == "PM" && strbrkOut1.Substring(6) == "AM"
                         && strbrkIn2.Substring(6) == "AM" && strbrkOut2.Substring(6) == "AM"
                         && strbrkIn3.Substring(6) == "AM" && strbrkOut3.Substring(6) == "AM")
                     {
 
                         // 30 Jan 2008 1 BREAK WITH PM 
-                        dt_ShiftBout1 = dt_ShiftBout1.AddDays(1);
+                        // The end was already moved forward above; it is not moved again.
+                        if (dt_ShiftBout1.Date == dt_ShitBin1.Date)
+                        {
+                            dt_ShiftBout1 = dt_ShiftBout1.AddDays(1);
+                        }
                         dt_ShiftBin2 = dt_ShiftBin2.AddDays(1);
                         dt_ShiftBout2 = dt_ShiftBout2.AddDays(1);
                         dt_ShiftBin3 = dt_ShiftBin3.AddDays(1);
@@ -1182,12 +1186,16 @@ public class Masters_TA_UI_Master_ShiftModify : Base.BasePage, System.Web.Sessio
                         // End 30 Jan 2008 1 BREAK WITH PM 
 
                     }
-                    else if (strbrkIn1.Substring(6) == "PM" && strbrkOut1.Substring(7) == "PM"
+                    else if (strbrkIn1.Substring(6) == "PM" && strbrkOut1.Substring(6) == "PM"
                         && strbrkIn2.Substring(6) == "PM" && strbrkOut2.Substring(6) == "AM"
                         && strbrkIn3.Substring(6) == "AM" && strbrkOut3.Substring(6) == "AM")
                     {
 
-                        dt_ShiftBout2 = dt_ShiftBout2.AddDays(1);
+                        // Same guard for the end of break 2.
+                        if (dt_ShiftBout2.Date == dt_ShiftBin2.Date)
+                        {
+                            dt_ShiftBout2 = dt_ShiftBout2.AddDays(1);
+                        }
                         dt_ShiftBin3 = dt_ShiftBin3.AddDays(1);
                         dt_ShiftBout3 = dt_ShiftBout3.AddDays(1);
 
@@ -1205,13 +1213,30 @@ public class Masters_TA_UI_Master_ShiftModify : Base.BasePage, System.Web.Sessio
                         }
 
                     }
-                    else if (strbrkIn1.Substring(6) == "AM" && strbrkOut1.Substring(7) == "AM"
+                    else if (strbrkIn1.Substring(6) == "AM" && strbrkOut1.Substring(6) == "AM"
                         && strbrkIn2.Substring(6) == "AM" && strbrkOut2.Substring(6) == "AM"
                         && strbrkIn3.Substring(6) == "PM" && strbrkOut3.Substring(6) == "AM")
                     {
 
                         dt_ShiftBout3 = dt_ShiftBout3.AddDays(1);
 
+                        if (dt_ShiftBin2 < dt_ShiftBout1)
+                        {
+                            ScriptManager.RegisterStartupScript(this, GetType(), "Alert", "alert('"
+                                + rm.GetString("Alert_BreakStartTime2shouldbegreaterthanBreakEndTime1", ci) + "');", true);
+                            return 0;
+                        }
+                        if (dt_ShiftBin3 < dt_ShiftBout2)
+                        {
+                            ScriptManager.RegisterStartupScript(this, GetType(), "Alert", "alert('"
+                                + rm.GetString("Alert_BreakStartTime3shouldbegreaterthanBreakEndTime2", ci) + "');", true);
+                            return 0;
+                        }
+                    }
+                    else
+                    {
+                        // The other patterns need no move: each break's times already lie on the
+                        // days the containment checks above gave them.
                         if (dt_ShiftBin2 < dt_ShiftBout1)
                         {
                             ScriptManager.RegisterStartupScript(this, GetType(), "Alert", "alert('"
@@ -1464,7 +1489,7 @@ public class Masters_TA_UI_Master_ShiftModify : Base.BasePage, System.Web.Sessio
                 if (strshiftIn.Substring(6) == "PM" && strShiftout.Substring(6) == "AM")
                 {
                     // 30 Jan 2008  WITHOUT PM
-                    if (strbrkIn1.Substring(6) == "AM" && strbrkOut1.Substring(7) == "AM"
+                    if (strbrkIn1.Substring(6) == "AM" && strbrkOut1.Substring(6) == "AM"
                         && strbrkIn2.Substring(6) == "AM" && strbrkOut2.Substring(6) == "AM")
                     {
                         if (dt_ShiftBin2 < dt_ShiftBout1)
@@ -1476,7 +1501,7 @@ public class Masters_TA_UI_Master_ShiftModify : Base.BasePage, System.Web.Sessio
                     }
                     // End 30 Jan 2008  WITHOUT PM
                     // 30 Jan 2008 WITH PM
-                    else if (strbrkIn1.Substring(6) == "PM" && strbrkOut1.Substring(7) == "AM"
+                    else if (strbrkIn1.Substring(6) == "PM" && strbrkOut1.Substring(6) == "AM"
                         && strbrkIn2.Substring(6) == "AM" && strbrkOut2.Substring(6) == "AM")
                     {
                         dt_ShiftBout1 = dt_ShiftBout1.AddDays(1);
@@ -1713,7 +1738,7 @@ public class Masters_TA_UI_Master_ShiftModify : Base.BasePage, System.Web.Sessio
                 if (strshiftIn.Substring(6) == "PM" && strShiftout.Substring(6) == "AM")
                 {
                     // 30 Jan 2008 Without PM
-                    if (strbrkIn1.Substring(6) == "AM" && strbrkOut1.Substring(7) == "AM"
+                    if (strbrkIn1.Substring(6) == "AM" && strbrkOut1.Substring(6) == "AM"
                         && strbrkIn3.Substring(6) == "AM" && strbrkOut3.Substring(6) == "AM")
                     {
                         if (dt_ShiftBin3 < dt_ShiftBout1)
@@ -1725,7 +1750,7 @@ public class Masters_TA_UI_Master_ShiftModify : Base.BasePage, System.Web.Sessio
                     }
                     //End 30 Jan 2008 Without PM
                     // 30 Jan 2008 With PM
-                    else if (strbrkIn1.Substring(6) == "PM" && strbrkOut1.Substring(7) == "AM"
+                    else if (strbrkIn1.Substring(6) == "PM" && strbrkOut1.Substring(6) == "AM"
                         && strbrkIn3.Substring(6) == "AM" && strbrkOut3.Substring(6) == "AM")
                     {
                         dt_ShiftBout1 = dt_ShiftBout1.AddDays(1);
@@ -1963,7 +1988,7 @@ public class Masters_TA_UI_Master_ShiftModify : Base.BasePage, System.Web.Sessio
                 if (strshiftIn.Substring(6) == "PM" && strShiftout.Substring(6) == "AM")
                 {
                     // 30 Jan 2008 Without PM
-                    if (strbrkIn2.Substring(6) == "AM" && strbrkOut2.Substring(7) == "AM"
+                    if (strbrkIn2.Substring(6) == "AM" && strbrkOut2.Substring(6) == "AM"
                         && strbrkIn3.Substring(6) == "AM" && strbrkOut3.Substring(6) == "AM")
                     {
                         if (dt_ShiftBin3 < dt_ShiftBout2)
@@ -1975,7 +2000,7 @@ public class Masters_TA_UI_Master_ShiftModify : Base.BasePage, System.Web.Sessio
                     }
                     //End 30 Jan 2008 Without PM
                     // 30 Jan 2008 With PM
-                    else if (strbrkIn2.Substring(6) == "PM" && strbrkOut2.Substring(7) == "AM"
+                    else if (strbrkIn2.Substring(6) == "PM" && strbrkOut2.Substring(6) == "AM"
                         && strbrkIn3.Substring(6) == "AM" && strbrkOut3.Substring(6) == "AM")
                     {
 
@@ -2380,6 +2405,10 @@ public class Masters_TA_UI_Master_ShiftModify : Base.BasePage, System.Web.Sessio
         }
         catch (Exception)
         {
+            // A time that cannot be read is refused like any other failed check.
+            ScriptManager.RegisterStartupScript(this, GetType(), "Alert", "alert('"
+                + rm.GetString("Alert_InvalidBreaTime", ci) + "');", true);
+            return 0;
         }
         // Reaching here means no check returned 0. The caller saves only when this returns 1.
         return 1;

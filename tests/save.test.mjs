@@ -14,6 +14,16 @@ before(async () => {
 });
 after(stopBrowser);
 
+// An overnight shift whose halves meet at 02:00 AM, so only the break checks decide.
+const overnight = {
+    txt_ShiftInTime: '10:00 PM', txt_ShiftOuttime: '06:00 AM', txt_FirstHalfStartTime: '10:00 PM',
+    txt_FirstHalfEndTime: '02:00 AM', txt_SecondHalfStartTime: '02:00 AM', txt_SecondHalfEndTime: '06:00 AM',
+};
+
+// The six break boxes, filled in order.
+const breaks = times => Object.fromEntries(['txt_BreakStratTime1', 'txt_BreakEndTime1', 'txt_BreakStartTime2',
+    'txt_BreakEndTime2', 'txt_BreakStartTime3', 'txt_BreakEndTime3'].map((field, i) => [field, times[i]]));
+
 // Save as the user does: the client check, the confirmation, the postback, then the "saved"
 // alert and the move to the shift list.
 async function saveAndLeave(page) {
@@ -45,7 +55,7 @@ test('a fixed shift with two breaks saves its halves, breaks, grace and overtime
     assert.equal(await page.inputValue('#txt_TotalWorkingHourrs'), '08:15');
 });
 
-test('an overnight shift with a break after midnight saves', async () => {
+test('an overnight shift with breaks after or across midnight saves', async () => {
     const id = await addShift(await addCompany());
     const page = await signIn();
     await openShift(page, id);
@@ -59,6 +69,17 @@ test('an overnight shift with a break after midnight saves', async () => {
     const row = await shiftRow(id);
     assert.deepEqual([row.shift_starttime, row.shift_endtime, row.shift_breakstarttime1, row.shift_totalworkinghours],
         ['10:00 PM', '06:00 AM', '02:00 AM', '07:30']);
+    // Three breaks: the first or the second across midnight, or midnight between the first two.
+    for (const times of [['11:30 PM', '12:30 AM', '01:00 AM', '01:30 AM', '04:00 AM', '04:15 AM'],
+        ['10:30 PM', '10:45 PM', '11:30 PM', '12:30 AM', '01:00 AM', '01:15 AM'],
+        ['11:00 PM', '11:15 PM', '01:00 AM', '01:30 AM', '03:00 AM', '03:15 AM']]) {
+        const other = await addShift(await addCompany());
+        await openShift(page, other);
+        await fill(page, { ...overnight, ...breaks(times) });
+        await page.click('#btnCalculateHrs');
+        await saveAndLeave(page);
+        assert.equal((await shiftRow(other)).shift_breakendtime3, times[5]);
+    }
 });
 
 test('the server checks of a fixed shift each alert and save nothing', async () => {
@@ -79,6 +100,12 @@ test('the server checks of a fixed shift each alert and save nothing', async () 
             txt_BreakStratTime1: '02:00 AM', txt_BreakEndTime1: '02:30 AM', txt_BreakStartTime2: '01:00 AM',
             txt_BreakEndTime2: '01:15 AM', txt_BreakStartTime3: '04:00 AM', txt_BreakEndTime3: '04:15 AM' },
         'Break start time 2 should be greater than break end time 1'],
+        [{ ...overnight, ...breaks(['11:30 PM', '12:30 AM', '12:15 AM', '12:45 AM', '04:00 AM', '04:15 AM']) },
+        'Break start time 2 should be greater than break end time 1'],
+        [{ ...overnight, ...breaks(['10:30 PM', '10:45 PM', '11:30 PM', '12:30 AM', '12:15 AM', '12:45 AM']) },
+        'Break start time 3 should be greater than break end time 2'],
+        [{ ...overnight, ...breaks(['11:00 PM', '11:15 PM', '03:00 AM', '03:30 AM', '03:15 AM', '03:45 AM']) },
+        'Break start time 3 should be greater than break end time 2'],
         [{ txt_ShiftName: 'Taken' }, 'Shift name already exists'],
         [{ txtShiftShortName: 'TKN' }, 'Shift short name already exists'],
     ];
