@@ -1080,10 +1080,13 @@ public class Masters_TA_UI_Master_ShiftModify : Base.BasePage, System.Web.Sessio
                 }
 
                 // A break starting PM and ending AM spans midnight, so its end is taken on the
-                // next day before the order check.
+                // next day before the order check, unless the overnight checks above moved it.
                 if (strbrkIn1.Substring(6) == "PM" && strbrkOut1.Substring(6) == "AM")
                 {
-                    dt_ShiftBout1 = dt_ShiftBout1.AddDays(1);
+                    if (dt_ShiftBout1.Date == dt_ShitBin1.Date)
+                    {
+                        dt_ShiftBout1 = dt_ShiftBout1.AddDays(1);
+                    }
                     if (dt_ShiftBout1 < dt_ShitBin1)
                     {
                         ScriptManager.RegisterStartupScript(this, GetType(), "Alert", "alert('"
@@ -1100,7 +1103,10 @@ public class Masters_TA_UI_Master_ShiftModify : Base.BasePage, System.Web.Sessio
 
                 if (strbrkIn2.Substring(6) == "PM" && strbrkOut2.Substring(6) == "AM")
                 {
-                    dt_ShiftBout2 = dt_ShiftBout2.AddDays(1);
+                    if (dt_ShiftBout2.Date == dt_ShiftBin2.Date)
+                    {
+                        dt_ShiftBout2 = dt_ShiftBout2.AddDays(1);
+                    }
                     if (dt_ShiftBout2 < dt_ShiftBin2)
                     {
                         ScriptManager.RegisterStartupScript(this, GetType(), "Alert", "alert('"
@@ -1161,11 +1167,7 @@ public class Masters_TA_UI_Master_ShiftModify : Base.BasePage, System.Web.Sessio
                     {
 
                         // 30 Jan 2008 1 BREAK WITH PM 
-                        // The end was already moved forward above; it is not moved again.
-                        if (dt_ShiftBout1.Date == dt_ShitBin1.Date)
-                        {
-                            dt_ShiftBout1 = dt_ShiftBout1.AddDays(1);
-                        }
+                        dt_ShiftBout1 = dt_ShiftBout1.AddDays(1);
                         dt_ShiftBin2 = dt_ShiftBin2.AddDays(1);
                         dt_ShiftBout2 = dt_ShiftBout2.AddDays(1);
                         dt_ShiftBin3 = dt_ShiftBin3.AddDays(1);
@@ -1191,11 +1193,7 @@ public class Masters_TA_UI_Master_ShiftModify : Base.BasePage, System.Web.Sessio
                         && strbrkIn3.Substring(6) == "AM" && strbrkOut3.Substring(6) == "AM")
                     {
 
-                        // Same guard for the end of break 2.
-                        if (dt_ShiftBout2.Date == dt_ShiftBin2.Date)
-                        {
-                            dt_ShiftBout2 = dt_ShiftBout2.AddDays(1);
-                        }
+                        dt_ShiftBout2 = dt_ShiftBout2.AddDays(1);
                         dt_ShiftBin3 = dt_ShiftBin3.AddDays(1);
                         dt_ShiftBout3 = dt_ShiftBout3.AddDays(1);
 
