@@ -136,7 +136,7 @@ public class Masters_TA_UI_Master_ShiftModify : Base.BasePage, System.Web.Sessio
     ShiftEvenData objShift = new ShiftEvenData();
     cls_Common objCommon = new cls_Common();
 
-    DateTime dt_ShitBin1;
+    DateTime dt_ShiftBin1;
     DateTime dt_ShiftBout1;
     DateTime dt_ShiftBin2;
     DateTime dt_ShiftBout2;
@@ -826,7 +826,7 @@ public class Masters_TA_UI_Master_ShiftModify : Base.BasePage, System.Web.Sessio
 
                 ShiftIn = Convert.ToDateTime(txt_ShiftInTime.Text);
                 ShiftOut = Convert.ToDateTime(txt_ShiftOuttime.Text);
-                dt_ShitBin1 = Convert.ToDateTime(txt_BreakStratTime1.Text);
+                dt_ShiftBin1 = Convert.ToDateTime(txt_BreakStratTime1.Text);
                 dt_ShiftBout1 = Convert.ToDateTime(txt_BreakEndTime1.Text);
                 dt_ShiftBin2 = Convert.ToDateTime(txt_BreakStartTime2.Text);
                 dt_ShiftBout2 = Convert.ToDateTime(txt_BreakEndTime2.Text);
@@ -873,7 +873,7 @@ public class Masters_TA_UI_Master_ShiftModify : Base.BasePage, System.Web.Sessio
                         && strbrkIn2.Substring(6) == "AM" && strbrkOut2.Substring(6) == "AM"
                         && strbrkIn3.Substring(6) == "AM" && strbrkOut3.Substring(6) == "AM")
                     {
-                        dt_ShitBin1 = dt_ShitBin1.AddDays(1);
+                        dt_ShiftBin1 = dt_ShiftBin1.AddDays(1);
                         dt_ShiftBout1 = dt_ShiftBout1.AddDays(1);
                         dt_ShiftBin2 = dt_ShiftBin2.AddDays(1);
                         dt_ShiftBout2 = dt_ShiftBout2.AddDays(1);
@@ -883,7 +883,7 @@ public class Masters_TA_UI_Master_ShiftModify : Base.BasePage, System.Web.Sessio
 
                         // Breaks must lie strictly inside the shift. A break starting at shift-in
                         // or ending at shift-out fails because the comparisons are exclusive.
-                        if (dt_ShitBin1 > ShiftIn && dt_ShitBin1 < ShiftOut && dt_ShiftBout1 > ShiftIn && dt_ShiftBout1 < ShiftOut
+                        if (dt_ShiftBin1 > ShiftIn && dt_ShiftBin1 < ShiftOut && dt_ShiftBout1 > ShiftIn && dt_ShiftBout1 < ShiftOut
                             && dt_ShiftBin2 > ShiftIn && dt_ShiftBin2 < ShiftOut && dt_ShiftBout2 > ShiftIn && dt_ShiftBout2 < ShiftOut
                             && dt_ShiftBin3 > ShiftIn && dt_ShiftBin3 < ShiftOut && dt_ShiftBout3 > ShiftIn && dt_ShiftBout3 < ShiftOut)
                         {
@@ -911,7 +911,7 @@ public class Masters_TA_UI_Master_ShiftModify : Base.BasePage, System.Web.Sessio
                         dt_ShiftBin3 = dt_ShiftBin3.AddDays(1);
                         dt_ShiftBout3 = dt_ShiftBout3.AddDays(1);
 
-                        if (dt_ShitBin1 > ShiftIn && dt_ShitBin1 < ShiftOut && dt_ShiftBout1 > ShiftIn && dt_ShiftBout1 < ShiftOut
+                        if (dt_ShiftBin1 > ShiftIn && dt_ShiftBin1 < ShiftOut && dt_ShiftBout1 > ShiftIn && dt_ShiftBout1 < ShiftOut
                             && dt_ShiftBin2 > ShiftIn && dt_ShiftBin2 < ShiftOut && dt_ShiftBout2 > ShiftIn && dt_ShiftBout2 < ShiftOut
                             && dt_ShiftBin3 > ShiftIn && dt_ShiftBin3 < ShiftOut && dt_ShiftBout3 > ShiftIn && dt_ShiftBout3 < ShiftOut)
                         {
@@ -923,7 +923,7 @@ public class Masters_TA_UI_Master_ShiftModify : Base.BasePage, System.Web.Sessio
                             return 0;
                         }
                     }
-                    else if (dt_ShitBin1 > ShiftIn && dt_ShitBin1 < ShiftOut && dt_ShiftBout1 > ShiftIn && dt_ShiftBout1 < ShiftOut)
+                    else if (dt_ShiftBin1 > ShiftIn && dt_ShiftBin1 < ShiftOut && dt_ShiftBout1 > ShiftIn && dt_ShiftBout1 < ShiftOut)
                     {
                     }
                     else
@@ -946,7 +946,7 @@ public class Masters_TA_UI_Master_ShiftModify : Base.BasePage, System.Web.Sessio
                         dt_ShiftBin3 = dt_ShiftBin3.AddDays(1);
                         dt_ShiftBout3 = dt_ShiftBout3.AddDays(1);
 
-                        if (dt_ShitBin1 > ShiftIn && dt_ShitBin1 < ShiftOut && dt_ShiftBout1 > ShiftIn && dt_ShiftBout1 < ShiftOut
+                        if (dt_ShiftBin1 > ShiftIn && dt_ShiftBin1 < ShiftOut && dt_ShiftBout1 > ShiftIn && dt_ShiftBout1 < ShiftOut
                             && dt_ShiftBin2 > ShiftIn && dt_ShiftBin2 < ShiftOut && dt_ShiftBout2 > ShiftIn && dt_ShiftBout2 < ShiftOut
                             && dt_ShiftBin3 > ShiftIn && dt_ShiftBin3 < ShiftOut && dt_ShiftBout3 > ShiftIn && dt_ShiftBout3 < ShiftOut)
                         {
@@ -967,7 +967,7 @@ public class Masters_TA_UI_Master_ShiftModify : Base.BasePage, System.Web.Sessio
                         dt_ShiftBin3 = dt_ShiftBin3.AddDays(1);
                         dt_ShiftBout3 = dt_ShiftBout3.AddDays(1);
 
-                        if (dt_ShitBin1 > ShiftIn && dt_ShitBin1 < ShiftOut && dt_ShiftBout1 > ShiftIn && dt_ShiftBout1 < ShiftOut
+                        if (dt_ShiftBin1 > ShiftIn && dt_ShiftBin1 < ShiftOut && dt_ShiftBout1 > ShiftIn && dt_ShiftBout1 < ShiftOut
                             && dt_ShiftBin2 > ShiftIn && dt_ShiftBin2 < ShiftOut && dt_ShiftBout2 > ShiftIn && dt_ShiftBout2 < ShiftOut
                             && dt_ShiftBin3 > ShiftIn && dt_ShiftBin3 < ShiftOut && dt_ShiftBout3 > ShiftIn && dt_ShiftBout3 < ShiftOut)
                         {
@@ -979,7 +979,7 @@ public class Masters_TA_UI_Master_ShiftModify : Base.BasePage, System.Web.Sessio
                             return 0;
                         }
                     }
-                    else if (dt_ShitBin1 > ShiftIn && dt_ShitBin1 < ShiftOut && dt_ShiftBout1 > ShiftIn && dt_ShiftBout1 < ShiftOut
+                    else if (dt_ShiftBin1 > ShiftIn && dt_ShiftBin1 < ShiftOut && dt_ShiftBout1 > ShiftIn && dt_ShiftBout1 < ShiftOut
                             && dt_ShiftBin2 > ShiftIn && dt_ShiftBin2 < ShiftOut && dt_ShiftBout2 > ShiftIn && dt_ShiftBout2 < ShiftOut)
                     {
                     }
@@ -999,7 +999,7 @@ public class Masters_TA_UI_Master_ShiftModify : Base.BasePage, System.Web.Sessio
                         dt_ShiftBin3 = dt_ShiftBin3.AddDays(1);
                         dt_ShiftBout3 = dt_ShiftBout3.AddDays(1);
 
-                        if (dt_ShitBin1 > ShiftIn && dt_ShitBin1 < ShiftOut && dt_ShiftBout1 > ShiftIn && dt_ShiftBout1 < ShiftOut
+                        if (dt_ShiftBin1 > ShiftIn && dt_ShiftBin1 < ShiftOut && dt_ShiftBout1 > ShiftIn && dt_ShiftBout1 < ShiftOut
                             && dt_ShiftBin2 > ShiftIn && dt_ShiftBin2 < ShiftOut && dt_ShiftBout2 > ShiftIn && dt_ShiftBout2 < ShiftOut
                             && dt_ShiftBin3 > ShiftIn && dt_ShiftBin3 < ShiftOut && dt_ShiftBout3 > ShiftIn && dt_ShiftBout3 < ShiftOut)
                         {
@@ -1018,7 +1018,7 @@ public class Masters_TA_UI_Master_ShiftModify : Base.BasePage, System.Web.Sessio
 
                         dt_ShiftBout3 = dt_ShiftBout3.AddDays(1);
 
-                        if (dt_ShitBin1 > ShiftIn && dt_ShitBin1 < ShiftOut && dt_ShiftBout1 > ShiftIn && dt_ShiftBout1 < ShiftOut
+                        if (dt_ShiftBin1 > ShiftIn && dt_ShiftBin1 < ShiftOut && dt_ShiftBout1 > ShiftIn && dt_ShiftBout1 < ShiftOut
                             && dt_ShiftBin2 > ShiftIn && dt_ShiftBin2 < ShiftOut && dt_ShiftBout2 > ShiftIn && dt_ShiftBout2 < ShiftOut
                             && dt_ShiftBin3 > ShiftIn && dt_ShiftBin3 < ShiftOut && dt_ShiftBout3 > ShiftIn && dt_ShiftBout3 < ShiftOut)
                         {
@@ -1030,7 +1030,7 @@ public class Masters_TA_UI_Master_ShiftModify : Base.BasePage, System.Web.Sessio
                             return 0;
                         }
                     }
-                    else if (dt_ShitBin1 > ShiftIn && dt_ShitBin1 < ShiftOut && dt_ShiftBout1 > ShiftIn && dt_ShiftBout1 < ShiftOut
+                    else if (dt_ShiftBin1 > ShiftIn && dt_ShiftBin1 < ShiftOut && dt_ShiftBout1 > ShiftIn && dt_ShiftBout1 < ShiftOut
                        && dt_ShiftBin2 > ShiftIn && dt_ShiftBin2 < ShiftOut && dt_ShiftBout2 > ShiftIn && dt_ShiftBout2 < ShiftOut
                        && dt_ShiftBin3 > ShiftIn && dt_ShiftBin3 < ShiftOut && dt_ShiftBout3 > ShiftIn && dt_ShiftBout3 < ShiftOut)
                     {
@@ -1045,7 +1045,7 @@ public class Masters_TA_UI_Master_ShiftModify : Base.BasePage, System.Web.Sessio
                 else
                 {
 
-                    if (dt_ShitBin1 > ShiftIn && dt_ShitBin1 < ShiftOut && dt_ShiftBout1 > ShiftIn && dt_ShiftBout1 < ShiftOut)
+                    if (dt_ShiftBin1 > ShiftIn && dt_ShiftBin1 < ShiftOut && dt_ShiftBout1 > ShiftIn && dt_ShiftBout1 < ShiftOut)
                     {
                     }
                     else
@@ -1055,7 +1055,7 @@ public class Masters_TA_UI_Master_ShiftModify : Base.BasePage, System.Web.Sessio
                         return 0;
                     }
 
-                    if (dt_ShitBin1 > ShiftIn && dt_ShitBin1 < ShiftOut && dt_ShiftBout1 > ShiftIn && dt_ShiftBout1 < ShiftOut
+                    if (dt_ShiftBin1 > ShiftIn && dt_ShiftBin1 < ShiftOut && dt_ShiftBout1 > ShiftIn && dt_ShiftBout1 < ShiftOut
                             && dt_ShiftBin2 > ShiftIn && dt_ShiftBin2 < ShiftOut && dt_ShiftBout2 > ShiftIn && dt_ShiftBout2 < ShiftOut)
                     {
                     }
@@ -1066,7 +1066,7 @@ public class Masters_TA_UI_Master_ShiftModify : Base.BasePage, System.Web.Sessio
                         return 0;
                     }
 
-                    if (dt_ShitBin1 > ShiftIn && dt_ShitBin1 < ShiftOut && dt_ShiftBout1 > ShiftIn && dt_ShiftBout1 < ShiftOut
+                    if (dt_ShiftBin1 > ShiftIn && dt_ShiftBin1 < ShiftOut && dt_ShiftBout1 > ShiftIn && dt_ShiftBout1 < ShiftOut
                         && dt_ShiftBin2 > ShiftIn && dt_ShiftBin2 < ShiftOut && dt_ShiftBout2 > ShiftIn && dt_ShiftBout2 < ShiftOut
                         && dt_ShiftBin3 > ShiftIn && dt_ShiftBin3 < ShiftOut && dt_ShiftBout3 > ShiftIn && dt_ShiftBout3 < ShiftOut)
                     {
@@ -1083,18 +1083,18 @@ public class Masters_TA_UI_Master_ShiftModify : Base.BasePage, System.Web.Sessio
                 // next day before the order check, unless the overnight checks above moved it.
                 if (strbrkIn1.Substring(6) == "PM" && strbrkOut1.Substring(6) == "AM")
                 {
-                    if (dt_ShiftBout1.Date == dt_ShitBin1.Date)
+                    if (dt_ShiftBout1.Date == dt_ShiftBin1.Date)
                     {
                         dt_ShiftBout1 = dt_ShiftBout1.AddDays(1);
                     }
-                    if (dt_ShiftBout1 < dt_ShitBin1)
+                    if (dt_ShiftBout1 < dt_ShiftBin1)
                     {
                         ScriptManager.RegisterStartupScript(this, GetType(), "Alert", "alert('"
                             + rm.GetString("Alert_BreakstartTime1shouldbelessthanBreakendTime1", ci) + "');", true);
                         return 0;
                     }
                 }
-                else if (dt_ShiftBout1 < dt_ShitBin1)
+                else if (dt_ShiftBout1 < dt_ShiftBin1)
                 {
                     ScriptManager.RegisterStartupScript(this, GetType(), "Alert", "alert('"
                         + rm.GetString("Alert_BreakstartTime1shouldbelessthanBreakendTime1", ci) + "');", true);
@@ -1299,7 +1299,7 @@ public class Masters_TA_UI_Master_ShiftModify : Base.BasePage, System.Web.Sessio
 
                 ShiftIn = Convert.ToDateTime(txt_ShiftInTime.Text);
                 ShiftOut = Convert.ToDateTime(txt_ShiftOuttime.Text);
-                dt_ShitBin1 = Convert.ToDateTime(txt_BreakStratTime1.Text);
+                dt_ShiftBin1 = Convert.ToDateTime(txt_BreakStratTime1.Text);
                 dt_ShiftBout1 = Convert.ToDateTime(txt_BreakEndTime1.Text);
                 dt_ShiftBin2 = Convert.ToDateTime(txt_BreakStartTime2.Text);
                 dt_ShiftBout2 = Convert.ToDateTime(txt_BreakEndTime2.Text);
@@ -1331,14 +1331,14 @@ public class Masters_TA_UI_Master_ShiftModify : Base.BasePage, System.Web.Sessio
                 if (strbrkIn1.Substring(6) == "PM" && strbrkOut1.Substring(6) == "AM")
                 {
                     dt_ShiftBout1 = dt_ShiftBout1.AddDays(1);
-                    if (dt_ShiftBout1 < dt_ShitBin1)
+                    if (dt_ShiftBout1 < dt_ShiftBin1)
                     {
                         ScriptManager.RegisterStartupScript(this, GetType(), "Alert", "alert('"
                             + rm.GetString("Alert_BreakstartTime1shouldbelessthanBreakendTime1", ci) + "');", true);
                         return 0;
                     }
                 }
-                else if (dt_ShiftBout1 < dt_ShitBin1)
+                else if (dt_ShiftBout1 < dt_ShiftBin1)
                 {
                     ScriptManager.RegisterStartupScript(this, GetType(), "Alert", "alert('"
                         + rm.GetString("Alert_BreakstartTime1shouldbelessthanBreakendTime1", ci) + "');", true);
@@ -1369,12 +1369,12 @@ public class Masters_TA_UI_Master_ShiftModify : Base.BasePage, System.Web.Sessio
                         && strbrkIn2.Substring(6) == "AM" && strbrkOut2.Substring(6) == "AM")
                     {
 
-                        dt_ShitBin1 = dt_ShitBin1.AddDays(1);
+                        dt_ShiftBin1 = dt_ShiftBin1.AddDays(1);
                         dt_ShiftBout1 = dt_ShiftBout1.AddDays(1);
                         dt_ShiftBin2 = dt_ShiftBin2.AddDays(1);
                         dt_ShiftBout2 = dt_ShiftBout2.AddDays(1);
 
-                        if (dt_ShitBin1 > ShiftIn && dt_ShitBin1 < ShiftOut && dt_ShiftBout1 > ShiftIn && dt_ShiftBout1 < ShiftOut
+                        if (dt_ShiftBin1 > ShiftIn && dt_ShiftBin1 < ShiftOut && dt_ShiftBout1 > ShiftIn && dt_ShiftBout1 < ShiftOut
                             && dt_ShiftBin2 > ShiftIn && dt_ShiftBin2 < ShiftOut && dt_ShiftBout2 > ShiftIn && dt_ShiftBout2 < ShiftOut)
                         {
                         }
@@ -1396,7 +1396,7 @@ public class Masters_TA_UI_Master_ShiftModify : Base.BasePage, System.Web.Sessio
                         // The end may already have been moved forward by the PM/AM check above.
                         // Moving it only while it still shares the start's date avoids pushing it
                         // forward twice.
-                        if (dt_ShiftBout1.Date == dt_ShitBin1.Date)
+                        if (dt_ShiftBout1.Date == dt_ShiftBin1.Date)
                         {
                             dt_ShiftBout1 = dt_ShiftBout1.AddDays(1);
                         }
@@ -1404,7 +1404,7 @@ public class Masters_TA_UI_Master_ShiftModify : Base.BasePage, System.Web.Sessio
                         dt_ShiftBin2 = dt_ShiftBin2.AddDays(1);
                         dt_ShiftBout2 = dt_ShiftBout2.AddDays(1);
 
-                        if (dt_ShitBin1 > ShiftIn && dt_ShitBin1 < ShiftOut && dt_ShiftBout1 > ShiftIn && dt_ShiftBout1 < ShiftOut
+                        if (dt_ShiftBin1 > ShiftIn && dt_ShiftBin1 < ShiftOut && dt_ShiftBout1 > ShiftIn && dt_ShiftBout1 < ShiftOut
                             && dt_ShiftBin2 > ShiftIn && dt_ShiftBin2 < ShiftOut && dt_ShiftBout2 > ShiftIn && dt_ShiftBout2 < ShiftOut)
                         {
                         }
@@ -1415,7 +1415,7 @@ public class Masters_TA_UI_Master_ShiftModify : Base.BasePage, System.Web.Sessio
                             return 0;
                         }
                     }
-                    else if (dt_ShitBin1 > ShiftIn && dt_ShitBin1 < ShiftOut && dt_ShiftBout1 > ShiftIn && dt_ShiftBout1 < ShiftOut)
+                    else if (dt_ShiftBin1 > ShiftIn && dt_ShiftBin1 < ShiftOut && dt_ShiftBout1 > ShiftIn && dt_ShiftBout1 < ShiftOut)
                     {
                     }
                     else
@@ -1433,7 +1433,7 @@ public class Masters_TA_UI_Master_ShiftModify : Base.BasePage, System.Web.Sessio
                         dt_ShiftBin2 = dt_ShiftBin2.AddDays(1);
                         dt_ShiftBout2 = dt_ShiftBout2.AddDays(1);
 
-                        if (dt_ShitBin1 > ShiftIn && dt_ShitBin1 < ShiftOut && dt_ShiftBout1 > ShiftIn && dt_ShiftBout1 < ShiftOut
+                        if (dt_ShiftBin1 > ShiftIn && dt_ShiftBin1 < ShiftOut && dt_ShiftBout1 > ShiftIn && dt_ShiftBout1 < ShiftOut
                             && dt_ShiftBin2 > ShiftIn && dt_ShiftBin2 < ShiftOut && dt_ShiftBout2 > ShiftIn && dt_ShiftBout2 < ShiftOut)
                         {
                         }
@@ -1445,7 +1445,7 @@ public class Masters_TA_UI_Master_ShiftModify : Base.BasePage, System.Web.Sessio
                             return 0;
                         }
                     }
-                    else if (dt_ShitBin1 > ShiftIn && dt_ShitBin1 < ShiftOut && dt_ShiftBout1 > ShiftIn && dt_ShiftBout1 < ShiftOut
+                    else if (dt_ShiftBin1 > ShiftIn && dt_ShiftBin1 < ShiftOut && dt_ShiftBout1 > ShiftIn && dt_ShiftBout1 < ShiftOut
                             && dt_ShiftBin2 > ShiftIn && dt_ShiftBin2 < ShiftOut && dt_ShiftBout2 > ShiftIn && dt_ShiftBout2 < ShiftOut)
                     {
                     }
@@ -1460,7 +1460,7 @@ public class Masters_TA_UI_Master_ShiftModify : Base.BasePage, System.Web.Sessio
                 else
                 {
 
-                    if (dt_ShitBin1 > ShiftIn && dt_ShitBin1 < ShiftOut && dt_ShiftBout1 > ShiftIn && dt_ShiftBout1 < ShiftOut)
+                    if (dt_ShiftBin1 > ShiftIn && dt_ShiftBin1 < ShiftOut && dt_ShiftBout1 > ShiftIn && dt_ShiftBout1 < ShiftOut)
                     {
                     }
                     else
@@ -1470,7 +1470,7 @@ public class Masters_TA_UI_Master_ShiftModify : Base.BasePage, System.Web.Sessio
                         return 0;
                     }
 
-                    if (dt_ShitBin1 > ShiftIn && dt_ShitBin1 < ShiftOut && dt_ShiftBout1 > ShiftIn && dt_ShiftBout1 < ShiftOut
+                    if (dt_ShiftBin1 > ShiftIn && dt_ShiftBin1 < ShiftOut && dt_ShiftBout1 > ShiftIn && dt_ShiftBout1 < ShiftOut
                         && dt_ShiftBin2 > ShiftIn && dt_ShiftBin2 < ShiftOut && dt_ShiftBout2 > ShiftIn && dt_ShiftBout2 < ShiftOut)
                     {
                     }
@@ -1559,7 +1559,7 @@ public class Masters_TA_UI_Master_ShiftModify : Base.BasePage, System.Web.Sessio
 
                 ShiftIn = Convert.ToDateTime(txt_ShiftInTime.Text);
                 ShiftOut = Convert.ToDateTime(txt_ShiftOuttime.Text);
-                dt_ShitBin1 = Convert.ToDateTime(txt_BreakStratTime1.Text);
+                dt_ShiftBin1 = Convert.ToDateTime(txt_BreakStratTime1.Text);
                 dt_ShiftBout1 = Convert.ToDateTime(txt_BreakEndTime1.Text);
                 dt_ShiftBin3 = Convert.ToDateTime(txt_BreakStartTime3.Text);
                 dt_ShiftBout3 = Convert.ToDateTime(txt_BreakEndTime3.Text);
@@ -1591,14 +1591,14 @@ public class Masters_TA_UI_Master_ShiftModify : Base.BasePage, System.Web.Sessio
                 if (strbrkIn1.Substring(6) == "PM" && strbrkOut1.Substring(6) == "AM")
                 {
                     dt_ShiftBout1 = dt_ShiftBout1.AddDays(1);
-                    if (dt_ShiftBout1 < dt_ShitBin1)
+                    if (dt_ShiftBout1 < dt_ShiftBin1)
                     {
                         ScriptManager.RegisterStartupScript(this, GetType(), "Alert", "alert('"
                             + rm.GetString("Alert_BreakstartTime1shouldbelessthanBreakendTime1", ci) + "');", true);
                         return 0;
                     }
                 }
-                else if (dt_ShiftBout1 < dt_ShitBin1)
+                else if (dt_ShiftBout1 < dt_ShiftBin1)
                 {
                     ScriptManager.RegisterStartupScript(this, GetType(), "Alert", "alert('"
                         + rm.GetString("Alert_BreakstartTime1shouldbelessthanBreakendTime1", ci) + "');", true);
@@ -1627,12 +1627,12 @@ public class Masters_TA_UI_Master_ShiftModify : Base.BasePage, System.Web.Sessio
                     if (strbrkIn1.Substring(6) == "AM" && strbrkOut1.Substring(6) == "AM"
                         && strbrkIn3.Substring(6) == "AM" && strbrkOut3.Substring(6) == "AM")
                     {
-                        dt_ShitBin1 = dt_ShitBin1.AddDays(1);
+                        dt_ShiftBin1 = dt_ShiftBin1.AddDays(1);
                         dt_ShiftBout1 = dt_ShiftBout1.AddDays(1);
                         dt_ShiftBin3 = dt_ShiftBin3.AddDays(1);
                         dt_ShiftBout3 = dt_ShiftBout3.AddDays(1);
 
-                        if (dt_ShitBin1 > ShiftIn && dt_ShitBin1 < ShiftOut && dt_ShiftBout1 > ShiftIn && dt_ShiftBout1 < ShiftOut
+                        if (dt_ShiftBin1 > ShiftIn && dt_ShiftBin1 < ShiftOut && dt_ShiftBout1 > ShiftIn && dt_ShiftBout1 < ShiftOut
                             && dt_ShiftBin3 > ShiftIn && dt_ShiftBin3 < ShiftOut && dt_ShiftBout3 > ShiftIn && dt_ShiftBout3 < ShiftOut)
                         {
                         }
@@ -1651,14 +1651,14 @@ public class Masters_TA_UI_Master_ShiftModify : Base.BasePage, System.Web.Sessio
 
                         // Same guard as for breaks 1 and 2: an end already moved past midnight is
                         // not moved again.
-                        if (dt_ShiftBout1.Date == dt_ShitBin1.Date)
+                        if (dt_ShiftBout1.Date == dt_ShiftBin1.Date)
                         {
                             dt_ShiftBout1 = dt_ShiftBout1.AddDays(1);
                         }
                         dt_ShiftBin3 = dt_ShiftBin3.AddDays(1);
                         dt_ShiftBout3 = dt_ShiftBout3.AddDays(1);
 
-                        if (dt_ShitBin1 > ShiftIn && dt_ShitBin1 < ShiftOut && dt_ShiftBout1 > ShiftIn && dt_ShiftBout1 < ShiftOut
+                        if (dt_ShiftBin1 > ShiftIn && dt_ShiftBin1 < ShiftOut && dt_ShiftBout1 > ShiftIn && dt_ShiftBout1 < ShiftOut
                             && dt_ShiftBin3 > ShiftIn && dt_ShiftBin3 < ShiftOut && dt_ShiftBout3 > ShiftIn && dt_ShiftBout3 < ShiftOut)
                         {
                         }
@@ -1670,7 +1670,7 @@ public class Masters_TA_UI_Master_ShiftModify : Base.BasePage, System.Web.Sessio
                         }
                     }
 
-                    else if (dt_ShitBin1 > ShiftIn && dt_ShitBin1 < ShiftOut && dt_ShiftBout1 > ShiftIn && dt_ShiftBout1 < ShiftOut)
+                    else if (dt_ShiftBin1 > ShiftIn && dt_ShiftBin1 < ShiftOut && dt_ShiftBout1 > ShiftIn && dt_ShiftBout1 < ShiftOut)
                     {
                     }
                     else
@@ -1685,7 +1685,7 @@ public class Masters_TA_UI_Master_ShiftModify : Base.BasePage, System.Web.Sessio
                     {
                         dt_ShiftBin3 = dt_ShiftBin3.AddDays(1);
                         dt_ShiftBout3 = dt_ShiftBout3.AddDays(1);
-                        if (dt_ShitBin1 > ShiftIn && dt_ShitBin1 < ShiftOut && dt_ShiftBout1 > ShiftIn && dt_ShiftBout1 < ShiftOut
+                        if (dt_ShiftBin1 > ShiftIn && dt_ShiftBin1 < ShiftOut && dt_ShiftBout1 > ShiftIn && dt_ShiftBout1 < ShiftOut
                             && dt_ShiftBin3 > ShiftIn && dt_ShiftBin3 < ShiftOut && dt_ShiftBout3 > ShiftIn && dt_ShiftBout3 < ShiftOut)
                         {
                         }
@@ -1697,7 +1697,7 @@ public class Masters_TA_UI_Master_ShiftModify : Base.BasePage, System.Web.Sessio
                         }
 
                     }
-                    else if (dt_ShitBin1 > ShiftIn && dt_ShitBin1 < ShiftOut && dt_ShiftBout1 > ShiftIn && dt_ShiftBout1 < ShiftOut
+                    else if (dt_ShiftBin1 > ShiftIn && dt_ShiftBin1 < ShiftOut && dt_ShiftBout1 > ShiftIn && dt_ShiftBout1 < ShiftOut
                         && dt_ShiftBin3 > ShiftIn && dt_ShiftBin3 < ShiftOut && dt_ShiftBout3 > ShiftIn && dt_ShiftBout3 < ShiftOut)
                     {
                     }
@@ -1711,7 +1711,7 @@ public class Masters_TA_UI_Master_ShiftModify : Base.BasePage, System.Web.Sessio
                 else
                 {
 
-                    if (dt_ShitBin1 > ShiftIn && dt_ShitBin1 < ShiftOut && dt_ShiftBout1 > ShiftIn && dt_ShiftBout1 < ShiftOut)
+                    if (dt_ShiftBin1 > ShiftIn && dt_ShiftBin1 < ShiftOut && dt_ShiftBout1 > ShiftIn && dt_ShiftBout1 < ShiftOut)
                     {
                     }
                     else
@@ -1721,7 +1721,7 @@ public class Masters_TA_UI_Master_ShiftModify : Base.BasePage, System.Web.Sessio
                         return 0;
                     }
 
-                    if (dt_ShitBin1 > ShiftIn && dt_ShitBin1 < ShiftOut && dt_ShiftBout1 > ShiftIn && dt_ShiftBout1 < ShiftOut
+                    if (dt_ShiftBin1 > ShiftIn && dt_ShiftBin1 < ShiftOut && dt_ShiftBout1 > ShiftIn && dt_ShiftBout1 < ShiftOut
                         && dt_ShiftBin3 > ShiftIn && dt_ShiftBin3 < ShiftOut && dt_ShiftBout3 > ShiftIn && dt_ShiftBout3 < ShiftOut)
                     {
                     }
@@ -2043,7 +2043,7 @@ public class Masters_TA_UI_Master_ShiftModify : Base.BasePage, System.Web.Sessio
 
                 ShiftIn = Convert.ToDateTime(txt_ShiftInTime.Text);
                 ShiftOut = Convert.ToDateTime(txt_ShiftOuttime.Text);
-                dt_ShitBin1 = Convert.ToDateTime(txt_BreakStratTime1.Text);
+                dt_ShiftBin1 = Convert.ToDateTime(txt_BreakStratTime1.Text);
                 dt_ShiftBout1 = Convert.ToDateTime(txt_BreakEndTime1.Text);
                 strshiftIn = (Convert.ToDateTime(txt_ShiftInTime.Text)).ToString("hh:mm tt");
                 strShiftout = (Convert.ToDateTime(txt_ShiftOuttime.Text)).ToString("hh:mm tt");
@@ -2072,10 +2072,10 @@ public class Masters_TA_UI_Master_ShiftModify : Base.BasePage, System.Web.Sessio
                     if (strbrkIn1.Substring(6) == "AM" && strbrkOut1.Substring(6) == "AM")
                     {
 
-                        dt_ShitBin1 = dt_ShitBin1.AddDays(1);
+                        dt_ShiftBin1 = dt_ShiftBin1.AddDays(1);
                         dt_ShiftBout1 = dt_ShiftBout1.AddDays(1);
 
-                        if (dt_ShitBin1 > ShiftIn && dt_ShitBin1 < ShiftOut && dt_ShiftBout1 > ShiftIn && dt_ShiftBout1 < ShiftOut)
+                        if (dt_ShiftBin1 > ShiftIn && dt_ShiftBin1 < ShiftOut && dt_ShiftBout1 > ShiftIn && dt_ShiftBout1 < ShiftOut)
                         {
                         }
 
@@ -2093,7 +2093,7 @@ public class Masters_TA_UI_Master_ShiftModify : Base.BasePage, System.Web.Sessio
 
                         dt_ShiftBout1 = dt_ShiftBout1.AddDays(1);
 
-                        if (dt_ShitBin1 > ShiftIn && dt_ShitBin1 < ShiftOut && dt_ShiftBout1 > ShiftIn && dt_ShiftBout1 < ShiftOut)
+                        if (dt_ShiftBin1 > ShiftIn && dt_ShiftBin1 < ShiftOut && dt_ShiftBout1 > ShiftIn && dt_ShiftBout1 < ShiftOut)
                         {
                         }
                         else
@@ -2103,7 +2103,7 @@ public class Masters_TA_UI_Master_ShiftModify : Base.BasePage, System.Web.Sessio
                             return 0;
                         }
                     }
-                    else if (dt_ShitBin1 > ShiftIn && dt_ShitBin1 < ShiftOut)
+                    else if (dt_ShiftBin1 > ShiftIn && dt_ShiftBin1 < ShiftOut)
                     {
                     }
                     else
@@ -2116,7 +2116,7 @@ public class Masters_TA_UI_Master_ShiftModify : Base.BasePage, System.Web.Sessio
                 else
                 {
 
-                    if (dt_ShitBin1 > ShiftIn && dt_ShitBin1 < ShiftOut && dt_ShiftBout1 > ShiftIn && dt_ShiftBout1 < ShiftOut)
+                    if (dt_ShiftBin1 > ShiftIn && dt_ShiftBin1 < ShiftOut && dt_ShiftBout1 > ShiftIn && dt_ShiftBout1 < ShiftOut)
                     {
                     }
                     else
@@ -2126,7 +2126,7 @@ public class Masters_TA_UI_Master_ShiftModify : Base.BasePage, System.Web.Sessio
                         return 0;
                     }
 
-                    if (dt_ShitBin1 > ShiftIn && dt_ShitBin1 < ShiftOut && dt_ShiftBout1 > ShiftIn && dt_ShiftBout1 < ShiftOut)
+                    if (dt_ShiftBin1 > ShiftIn && dt_ShiftBin1 < ShiftOut && dt_ShiftBout1 > ShiftIn && dt_ShiftBout1 < ShiftOut)
                     {
                     }
 
@@ -2141,14 +2141,14 @@ public class Masters_TA_UI_Master_ShiftModify : Base.BasePage, System.Web.Sessio
                 if (strbrkIn1.Substring(6) == "PM" && strbrkOut1.Substring(6) == "AM")
                 {
                     dt_ShiftBout1 = dt_ShiftBout1.AddDays(1);
-                    if (dt_ShiftBout1 < dt_ShitBin1)
+                    if (dt_ShiftBout1 < dt_ShiftBin1)
                     {
                         ScriptManager.RegisterStartupScript(this, GetType(), "Alert", "alert('"
                             + rm.GetString("Alert_BreakstartTime1shouldbelessthanBreakendTime1", ci) + "');", true);
                         return 0;
                     }
                 }
-                else if (dt_ShiftBout1 < dt_ShitBin1)
+                else if (dt_ShiftBout1 < dt_ShiftBin1)
                 {
                     ScriptManager.RegisterStartupScript(this, GetType(), "Alert", "alert('"
                         + rm.GetString("Alert_BreakstartTime1shouldbelessthanBreakendTime1", ci) + "');", true);
@@ -2874,8 +2874,8 @@ public class Masters_TA_UI_Master_ShiftModify : Base.BasePage, System.Web.Sessio
 
         // A non-numeric hour or minute part throws here, since Convert.ToInt32 does not tolerate
         // it.
-        int strTotalHrs = Convert.ToInt32(strTotalWorkingHrs[0]);
-        int strTotalMins = Convert.ToInt32(strTotalWorkingHrs[1]);
+        int intTotalHrs = Convert.ToInt32(strTotalWorkingHrs[0]);
+        int intTotalMins = Convert.ToInt32(strTotalWorkingHrs[1]);
 
         int intCompId = 0;
         if (ddlCompany.SelectedValue != "0")
@@ -2889,12 +2889,12 @@ public class Masters_TA_UI_Master_ShiftModify : Base.BasePage, System.Web.Sessio
             return;
         }
 
-        if (strTotalHrs < 0 || strTotalMins < 0)
+        if (intTotalHrs < 0 || intTotalMins < 0)
         {
             ScriptManager.RegisterStartupScript(this, GetType(), "Alert", "alert('"
                           + rm.GetString("Alert_Totalhoursshouldnotbeinnegative", ci) + "');ShowMinimumWorked();", true);
         }
-        else if (strTotalHrs >= 24)
+        else if (intTotalHrs >= 24)
         {
             ScriptManager.RegisterStartupScript(this, GetType(), "Alert", "alert('"
                           + rm.GetString("Alert_Totalworkhoursshouldlessthan23Hrs", ci) + "');ShowMinimumWorked();", true);
@@ -2928,10 +2928,10 @@ public class Masters_TA_UI_Master_ShiftModify : Base.BasePage, System.Web.Sessio
 
             if (IntValidateShiftHalfTimes == 1)
             {
-                int strEmpCatagoryId = 0;
+                int intEmpCatagoryId = 0;
                 if (ddlEmpCatagory.SelectedValue != "0")
                 {
-                    strEmpCatagoryId = Convert.ToInt32(ddlEmpCatagory.SelectedValue);
+                    intEmpCatagoryId = Convert.ToInt32(ddlEmpCatagory.SelectedValue);
                 }
 
                 // An empty maximum is stored as "00:00".
@@ -3089,7 +3089,7 @@ public class Masters_TA_UI_Master_ShiftModify : Base.BasePage, System.Web.Sessio
                                 defaultShift,
                                 Convert.ToInt32(rbFreeScan.Checked), Convert.ToInt32(rb24HrsShiftYes.Checked), Convert.ToInt32(ckbStaightShift.Checked),
                                 Convert.ToString(txt_MinimumHrs.Text),
-                                Convert.ToString(txtboxBreak.Text), strEmpCatagoryId, Convert.ToString(txtspecialOTstart1.Text), Convert.ToString(
+                                Convert.ToString(txtboxBreak.Text), intEmpCatagoryId, Convert.ToString(txtspecialOTstart1.Text), Convert.ToString(
                                 txtspecialOTstart2.Text), strMaxwrkHrs, flexiShiftMode, rbShiftModeFlexi.Checked ? (int?)flexiMinutes : null, Convert.ToInt32(Emp_ID));
                             }
                             else
@@ -3107,7 +3107,7 @@ public class Masters_TA_UI_Master_ShiftModify : Base.BasePage, System.Web.Sessio
                                 defaultShift,
                                 Convert.ToInt32(rbFreeScan.Checked), Convert.ToInt32(rb24HrsShiftYes.Checked), Convert.ToInt32(ckbStaightShift.Checked),
                                 Convert.ToString(txt_MinimumHrs.Text),
-                                Convert.ToString(txtboxBreak.Text), strEmpCatagoryId, Convert.ToString(txtspecialOTstart1.Text), Convert.ToString(
+                                Convert.ToString(txtboxBreak.Text), intEmpCatagoryId, Convert.ToString(txtspecialOTstart1.Text), Convert.ToString(
                                 txtspecialOTstart2.Text), strMaxwrkHrs, flexiShiftMode, rbShiftModeFlexi.Checked ? (int?)flexiMinutes : null, Convert.ToInt32(Emp_ID));
                             }
                             // location.replace leaves the page without adding a history entry, so
