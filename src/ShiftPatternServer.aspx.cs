@@ -16,14 +16,13 @@ public partial class Masters_ShiftPatternServer : Base.BasePage
         Response.Clear();
         if (Request.QueryString["newvalue"] != null && Request.QueryString["ddlno"] != null)
         {
-            UpdateShiftPattern(Convert.ToInt32(Request.QueryString["ddlno"].ToString()), Convert.ToInt32(Request.QueryString["newvalue"].ToString()));
+            UpdateShiftPattern(Convert.ToInt32(Request.QueryString["ddlno"]), Convert.ToInt32(Request.QueryString["newvalue"]));
         }
         Response.End();
     }
     private void UpdateShiftPattern(int ddlno, int newvalue)
     {
-        DataSet ds_Pattern = new DataSet();
-        ds_Pattern = (DataSet)Session["ds_Pattern"];
+        DataSet ds_Pattern = (DataSet)Session["ds_Pattern"];
         // With no pattern in the session (expired, or not stored yet) there is nothing to update.
         if (ds_Pattern == null)
         {

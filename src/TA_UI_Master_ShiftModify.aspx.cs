@@ -130,7 +130,7 @@ public class Masters_TA_UI_Master_ShiftModify : Base.BasePage, System.Web.Sessio
     int Emp_ID;
     EmployeeEventData objEmployee = new EmployeeEventData();
     Cls_CheckUser objCheckUser = new Cls_CheckUser();
-    DataSet ds_Checkuser = new DataSet();
+    DataSet ds_Checkuser;
 
     ShiftEvenData obj_Shift = new ShiftEvenData();
     ShiftEvenData objShift = new ShiftEvenData();
@@ -286,8 +286,7 @@ public class Masters_TA_UI_Master_ShiftModify : Base.BasePage, System.Web.Sessio
 
     private void CompanyBinding()
     {
-        DataSet ds = new DataSet();
-        ds = objShift.SelectCompany(gstrUserGroupName, Convert.ToString(Session["LevelRights"]), 0);
+        DataSet ds = objShift.SelectCompany(gstrUserGroupName, Convert.ToString(Session["LevelRights"]), 0);
 
         if (ds != null && ds.Tables[0].Rows.Count > 0)
         {
@@ -464,7 +463,7 @@ public class Masters_TA_UI_Master_ShiftModify : Base.BasePage, System.Web.Sessio
         // Users outside the SuperAdmin group lose most editing when CheckShift_Delete reports a
         // positive count. The name and short name stay editable unless they are the reserved "No
         // Shift" / "NOS" values.
-        if (gstrUserGroupName != Convert.ToString("SuperAdmin"))
+        if (gstrUserGroupName != "SuperAdmin")
         {
             int Check_Shift_Delete = obj_Shift.CheckShift_Delete(ShiftId);
             if (Check_Shift_Delete > 0)
@@ -477,12 +476,12 @@ public class Masters_TA_UI_Master_ShiftModify : Base.BasePage, System.Web.Sessio
                 txt_SecondHalfStartTime.Enabled = false;
                 txt_ShiftDescription.Enabled = false;
                 txt_ShiftInTime.Enabled = false;
-                if (txt_ShiftName.Text.ToString() == "No Shift")
+                if (txt_ShiftName.Text == "No Shift")
                 {
                     txt_ShiftName.Enabled = false;
                 }
                 txt_ShiftOuttime.Enabled = false;
-                if (txtShiftShortName.Text.ToString() == "NOS")
+                if (txtShiftShortName.Text == "NOS")
                 {
                     txtShiftShortName.Enabled = false;
                 }
@@ -516,8 +515,7 @@ public class Masters_TA_UI_Master_ShiftModify : Base.BasePage, System.Web.Sessio
     {
         if (Convert.ToString(Session["packageID"]) != "" && Convert.ToString(Session["packageID"]) == "155")
         {
-            DataSet ds = new DataSet();
-            ds = objEmployee.SelectCategoryDetailsEmployee("");
+            DataSet ds = objEmployee.SelectCategoryDetailsEmployee("");
 
             if (ds != null)
             {
@@ -2938,7 +2936,7 @@ public class Masters_TA_UI_Master_ShiftModify : Base.BasePage, System.Web.Sessio
                 String strMaxwrkHrs = "00:00";
                 if (txtMaxShiftWorkHours.Text != "")
                 {
-                    strMaxwrkHrs = Convert.ToString(txtMaxShiftWorkHours.Text);
+                    strMaxwrkHrs = txtMaxShiftWorkHours.Text;
                 }
 
                 // If 24 hrs shift is 'Yes' no validation of shifts break time, else validation of shift break timings
@@ -3026,16 +3024,14 @@ public class Masters_TA_UI_Master_ShiftModify : Base.BasePage, System.Web.Sessio
                         {
                             // To Check whether shift short name s already exists or not with companyId
 
-                            string gstrEmpAutoId = string.Empty;
-                            gstrEmpAutoId = Convert.ToString(Emp_ID);
+                            string gstrEmpAutoId = Convert.ToString(Emp_ID);
 
                             // Empty overtime limits are sent as "00:00", matching how the loader
                             // treats "00:00" as blank.
                             maxot = txt_MaxOTtime.Text == "" ? "00:00" : txt_MaxOTtime.Text;
                             minot = txt_MinOTtmie.Text == "" ? "00:00" : txt_MinOTtmie.Text;
 
-                            string otw = "";
-                            otw = txt_OverTimeWorkingDays.Text == "" ? "0" : txt_OverTimeWorkingDays.Text.Trim();
+                            string otw = txt_OverTimeWorkingDays.Text == "" ? "0" : txt_OverTimeWorkingDays.Text.Trim();
 
                             strbrkIn1 = txt_BreakStratTime1.Text == "" ? "" : (Convert.ToDateTime(txt_BreakStratTime1.Text)).ToString("hh:mm tt");
                             strbrkIn2 = txt_BreakStartTime2.Text == "" ? "" : (Convert.ToDateTime(txt_BreakStartTime2.Text)).ToString("hh:mm tt");
@@ -3055,8 +3051,7 @@ public class Masters_TA_UI_Master_ShiftModify : Base.BasePage, System.Web.Sessio
                                 defaultShift = 1;
                                 // This local shadows the hidden field of the same name, so the
                                 // field below is reached through this.DefaultShiftCount.
-                                int DefaultShiftCount = 0;
-                                DefaultShiftCount = objShift.SelectDefaultShiftcountForUpdate(intCompId, ShiftId);
+                                int DefaultShiftCount = objShift.SelectDefaultShiftcountForUpdate(intCompId, ShiftId);
                                 // Another default shift for the company triggers a confirm round
                                 // trip like the one above. Declining saves this shift as
                                 // non-default, and accepting keeps defaultShift at 1.
@@ -3077,7 +3072,7 @@ public class Masters_TA_UI_Master_ShiftModify : Base.BasePage, System.Web.Sessio
                                 // InsertShift is called with the existing ShiftId, so the stored
                                 // procedure behind it is relied on to update that shift.
                                 objShift.InsertShift(intCompId, ShiftId, txt_ShiftName.Text.Trim().Replace("'", "''"),
-                                txtShiftShortName.Text.Trim().ToString().Replace("'", "''"),
+                                txtShiftShortName.Text.Trim().Replace("'", "''"),
                                 txt_ShiftDescription.Text.Replace("'", "''"), Convert.ToDateTime(txt_ShiftInTime.Text).ToString("hh:mm tt"),
                                 Convert.ToDateTime(txt_ShiftOuttime.Text).ToString("hh:mm tt"),
                                 Convert.ToDateTime(txt_ShiftInTime.Text).ToString("hh:mm tt"), Convert.ToDateTime(txt_ShiftOuttime.Text).ToString("hh:mm tt"),
@@ -3088,14 +3083,14 @@ public class Masters_TA_UI_Master_ShiftModify : Base.BasePage, System.Web.Sessio
                                 gstrEmpAutoId,
                                 defaultShift,
                                 Convert.ToInt32(rbFreeScan.Checked), Convert.ToInt32(rb24HrsShiftYes.Checked), Convert.ToInt32(ckbStaightShift.Checked),
-                                Convert.ToString(txt_MinimumHrs.Text),
-                                Convert.ToString(txtboxBreak.Text), intEmpCatagoryId, Convert.ToString(txtspecialOTstart1.Text), Convert.ToString(
-                                txtspecialOTstart2.Text), strMaxwrkHrs, flexiShiftMode, rbShiftModeFlexi.Checked ? (int?)flexiMinutes : null, Convert.ToInt32(Emp_ID));
+                                txt_MinimumHrs.Text,
+                                txtboxBreak.Text, intEmpCatagoryId, txtspecialOTstart1.Text,
+                                txtspecialOTstart2.Text, strMaxwrkHrs, flexiShiftMode, rbShiftModeFlexi.Checked ? (int?)flexiMinutes : null, Emp_ID);
                             }
                             else
                             {
                                 objShift.InsertShift(intCompId, ShiftId, txt_ShiftName.Text.Trim().Replace("'", "''"),
-                                txtShiftShortName.Text.Trim().ToString().Replace("'", "''"),
+                                txtShiftShortName.Text.Trim().Replace("'", "''"),
                                 txt_ShiftDescription.Text.Replace("'", "''"), Convert.ToDateTime(txt_ShiftInTime.Text).ToString("hh:mm tt"),
                                 Convert.ToDateTime(txt_ShiftOuttime.Text).ToString("hh:mm tt"),
                                 Convert.ToDateTime(txt_FirstHalfStartTime.Text).ToString("hh:mm tt"), Convert.ToDateTime(txt_FirstHalfEndTime.Text).ToString("hh:mm tt"),
@@ -3106,9 +3101,9 @@ public class Masters_TA_UI_Master_ShiftModify : Base.BasePage, System.Web.Sessio
                                 gstrEmpAutoId,
                                 defaultShift,
                                 Convert.ToInt32(rbFreeScan.Checked), Convert.ToInt32(rb24HrsShiftYes.Checked), Convert.ToInt32(ckbStaightShift.Checked),
-                                Convert.ToString(txt_MinimumHrs.Text),
-                                Convert.ToString(txtboxBreak.Text), intEmpCatagoryId, Convert.ToString(txtspecialOTstart1.Text), Convert.ToString(
-                                txtspecialOTstart2.Text), strMaxwrkHrs, flexiShiftMode, rbShiftModeFlexi.Checked ? (int?)flexiMinutes : null, Convert.ToInt32(Emp_ID));
+                                txt_MinimumHrs.Text,
+                                txtboxBreak.Text, intEmpCatagoryId, txtspecialOTstart1.Text,
+                                txtspecialOTstart2.Text, strMaxwrkHrs, flexiShiftMode, rbShiftModeFlexi.Checked ? (int?)flexiMinutes : null, Emp_ID);
                             }
                             // location.replace leaves the page without adding a history entry, so
                             // Back does not return to this form.
